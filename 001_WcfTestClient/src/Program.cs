@@ -13,7 +13,7 @@ namespace WcfTest.Client
             System.ServiceModel.ChannelFactory<IPersonSvc> channelFactory = new System.ServiceModel.ChannelFactory<IPersonSvc>("*");
             // The behavior is added before CreateChannel, since endpoint behaviors are applied
             // when the factory opens, and the first channel opens it.
-            channelFactory.Endpoint.EndpointBehaviors.Add(new WcfTest.Extends.SellavexEndpointBehavior());
+            channelFactory.Endpoint.EndpointBehaviors.Add(new WcfTest.Extends.ChesEndpointBehavior());
 
             IPersonSvc client = channelFactory.CreateChannel();
             // Stays 0 when the call fails, so 0 is printed after the error message.
